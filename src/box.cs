@@ -88,7 +88,7 @@ public class box : MonoBehaviour {
 			Destroy (gameObject);
 			break;
 		}
-		if(Vector3.Distance(transform.position,Point1.transform.position) <= 0.1)
+		if(point == Point.Point1 && Vector3.Distance(transform.position,Point1.transform.position) <= 0.1)
 		{
 			transform.rotation = Point1.transform.rotation;
 			point = Point.Point2;
@@ -96,7 +96,7 @@ public class box : MonoBehaviour {
 			// Negating x mirrors the sprite so it faces along the next leg.
 			transform.localScale = new Vector3(-transform.localScale.x,transform.localScale.y,transform.localScale.z);
 		}
-		else if(Vector3.Distance(transform.position,Point2.transform.position) <= 0.1)
+		else if(point == Point.Point2 && Vector3.Distance(transform.position,Point2.transform.position) <= 0.1)
 		{
 			transform.rotation = Point2.transform.rotation;
 			point = Point.Point3;

@@ -43,6 +43,17 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void SlowCreatureTurnsOnceAtEachWaypoint () {
+		Scene.game.BoxSpeed = 0.12f;
+		box creature = Scene.Creature (box.Box.Normal, "Normal", 1);
+		creature.transform.position = new Vector3 (2.94f, 0, 0);
+		Scene.Frames (2);
+		Assert.Equal (-1, creature.transform.localScale.x);
+		Scene.Frames (53);
+		Assert.Equal (1, creature.transform.localScale.x);
+	}
+
+	[Fact]
 	public void BombThatWalksThePathVanishesWithoutLoss () {
 		box bomb = Scene.Creature (box.Box.Bomb, "boy", 1);
 		Scene.Frames (7);
