@@ -44,17 +44,17 @@ public class box : MonoBehaviour {
 		}
 		// Waypoints are matched by dummy.index 1 to 3, and other indices are ignored. If two
 		// markers share an index, the one found later wins.
-		dummy[] dummy = GameObject.FindObjectsOfType<dummy>();
-		for (int i = 0; i < dummy.Length; i++) {
-			if(dummy[i].index == 1){
-				Point1 = dummy[i].gameObject;
+		dummy[] dummies = GameObject.FindObjectsOfType<dummy>();
+		for (int i = 0; i < dummies.Length; i++) {
+			if(dummies[i].index == 1){
+				Point1 = dummies[i].gameObject;
 			}
-			else if (dummy[i].index == 2){
-				Point2 = dummy[i].gameObject;
+			else if (dummies[i].index == 2){
+				Point2 = dummies[i].gameObject;
 			}
-			else if (dummy[i].index == 3)
+			else if (dummies[i].index == 3)
 			{
-				Point3 = dummy[i].gameObject;
+				Point3 = dummies[i].gameObject;
 			}
 		}
 		// pvDeathLevel counts the hits left, while deathLevel stays as the points awarded on the
@@ -198,17 +198,17 @@ public class box : MonoBehaviour {
 				// This list includes the shockwave creature itself, which falls to the last branch
 				// for 0 points. Normal creatures give 1 and bonus creatures give 5, and the
 				// shockwave's own 1 point is added after the loop.
-				box[] boxs = FindObjectsOfType<box> ();
-				foreach (box box in boxs) 
+				box[] boxes = FindObjectsOfType<box> ();
+				foreach (box creature in boxes) 
 				{
-					if (box.boxType == Box.Normal) {
-						Destroy (box.gameObject);
+					if (creature.boxType == Box.Normal) {
+						Destroy (creature.gameObject);
 						GamePlayManager.Instance.score += 1;
-					} else if (box.boxType == Box.Bounes) {
-						Destroy (box.gameObject);
+					} else if (creature.boxType == Box.Bounes) {
+						Destroy (creature.gameObject);
 						GamePlayManager.Instance.score += 5;
 					} else {
-						Destroy (box.gameObject);
+						Destroy (creature.gameObject);
 					}
 				}
 				Instantiate (shockWave);
