@@ -87,10 +87,9 @@ public class TestPurchase : MonoBehaviour {
 			Debug.Log("Item " + pvi.Name + " refund");
 		};
 
-		// b reports whether the restore succeeded, so the log reads "Transaction success" or
-		// "Transaction not success".
-		StoreEvents.OnRestoreTransactionsFinished += (b) => {
-			Debug.Log("Transaction " + (b ? string.Empty : "not ") + "success");
+		// The log reads "Transaction success" or "Transaction not success".
+		StoreEvents.OnRestoreTransactionsFinished += (success) => {
+			Debug.Log("Transaction " + (success ? string.Empty : "not ") + "success");
 		};
 
 		StoreEvents.OnRestoreTransactionsStarted += () => {
